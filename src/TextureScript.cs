@@ -3,6 +3,13 @@ using UnityEngine;
 [System.Serializable]
 public partial class TextureScript : MonoBehaviour
 {
+    public Texture texture;
+    public Rect textureRect;
+    public int depth;
+    public bool isVisibleAtStart, fadeInAtStart, isVisible, isFadingIn, isFadingOut;
+    public float fadeInDelay, fadeInSpeed, alpha;
+    public Color guiColor;
+
     public TextureScript() {
         fadeInSpeed = 0.1f;
         isVisible = true;
