@@ -15,6 +15,5 @@ for (var frame = 0; frame < 30; frame++)
     if (frame / 60f >= resumeAt && start.MoveNext())
         resumeAt = frame / 60f + ((WaitForSeconds)start.Current).seconds;
     script.Update();
-    Console.WriteLine("frame " + frame);
     script.OnGUI();
 }
