@@ -60,6 +60,7 @@ public partial class TextureScript : MonoBehaviour
     public new virtual void FadeIn() {
         alpha = 0;
         isFadingIn = true;
+        isFadingOut = false;
     }
 
     public new virtual void FadeOut() {

@@ -31,6 +31,7 @@ public class TextureScriptTests
         script.Update();
         script.Update();
         Assert.AreEqual(0f, script.alpha);
+        script.FadeOut();
         script.FadeIn();
         script.Update();
         script.Update();
