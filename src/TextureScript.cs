@@ -22,14 +22,14 @@ public partial class TextureScript : MonoBehaviour
     }
 
     public new virtual System.Collections.IEnumerator Start() {
-        if (fadeInAtStart==true) {
+        if (fadeInAtStart) {
             yield return new UnityEngine.WaitForSeconds(fadeInDelay);
             FadeIn();
         }
     }
 
     public new virtual void Update() {
-        if (isFadingIn==true) {
+        if (isFadingIn) {
             // Alpha moves per frame, not per second: at 0.1 a fade from 0 to 1 takes about ten
             // frames, so its duration depends on frame rate.
             alpha += fadeInSpeed;
@@ -38,7 +38,7 @@ public partial class TextureScript : MonoBehaviour
             	isFadingIn = false;
             }
         }
-        if (isFadingOut==true) {
+        if (isFadingOut) {
             // Fading out reuses fadeInSpeed.
             alpha -= fadeInSpeed;
             if (alpha < 0) {
@@ -53,7 +53,7 @@ public partial class TextureScript : MonoBehaviour
         // Fading works through this GUI.color tint, which must be set before drawing.
         guiColor.a = alpha;
         UnityEngine.GUI.color = guiColor;
-        if (isVisible==true)
+        if (isVisible)
         	UnityEngine.GUI.DrawTexture(textureRect, texture, UnityEngine.ScaleMode.StretchToFill, true, 10.0f);
     }
 
